@@ -1,0 +1,31 @@
+using UnityEngine;
+using Boo.Lang;
+
+[System.Serializable]
+public class LevelScript : MonoBehaviour {
+
+	[System.NonSerialized]
+	public static bool demoMode = false;
+
+
+	public virtual void LoadLevel(string name){
+		Brick.brickCount = 0;
+		Application.LoadLevel (name);
+
+	}
+	
+	public virtual void RequestQuit () {
+		Application.Quit ();
+	
+	}
+	
+	public virtual void StartDemo() {
+		demoMode = true;
+		Application.LoadLevel ("Level1");
+		}
+
+
+
+	
+
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+using Boo.Lang;
+
+[System.Serializable]
+public class LoseCollider : MonoBehaviour {
+
+	public LevelScript levelMgr;
+	public virtual void OnTriggerEnter2D( object trigger) {
+		levelMgr.LoadLevel ("Lose");
+	}
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+using Boo.Lang;
+
+[System.Serializable]
+public class WinCollider : MonoBehaviour {
+
+	public LevelScript levelMgr;
+	public virtual void OnTriggerEnter2D(object trigger) {
+		levelMgr.LoadLevel ("Win");
+	}
+
+}
