@@ -10,6 +10,7 @@ public class LevelScript : MonoBehaviour {
 
 	public virtual void LoadLevel(string name){
 		Brick.brickCount = 0;
+		demoMode = false;
 		Application.LoadLevel (name);
 
 	}

@@ -9,7 +9,7 @@ public class GameTests {
 	[InlineData ("lose", "paddle 1.5 ball 1.5,1.5 velocity 0,0 bricks 0 level Lose")]
 	[InlineData ("win", "paddle 1.5 ball 1.5,1.5 velocity 0,0 bricks 0 level Win")]
 	[InlineData ("lose\ndemo\nball 3 5", "paddle 3 ball 3,5 velocity 2,10 bricks 3 level Level1")]
-	[InlineData ("hit 0\nload Level1\nquit\nhit 0", "paddle 1.5 ball 1.5,1.5 velocity 0,0 bricks 3 level Level1")]
+	[InlineData ("demo\nhit 0\nload Level1\nquit\nhit 0", "paddle 1.5 ball 1.5,1.5 velocity 0,0 bricks 3 level Level1")]
 	public void JobEndsWith (string commands, string last) {
 		Process game = Process.Start (new ProcessStartInfo ("dotnet", "Program.dll") {
 			WorkingDirectory = System.AppContext.BaseDirectory, RedirectStandardInput = true, RedirectStandardOutput = true
