@@ -1,10 +1,9 @@
 using UnityEngine;
-using Boo.Lang;
 
 
 [System.Serializable]
 public class Paddle : MonoBehaviour {
-	public object mouseXposition;
+	public float mouseXposition;
 	public BallScript ball;
 
 	// Update is called once per frame
@@ -19,7 +18,7 @@ public class Paddle : MonoBehaviour {
 	}
 	public virtual void MoveWithMouse (){
 		mouseXposition = (Input.mousePosition.x/Screen.width * 16);
-		Vector3 paddlePosition = new Vector3 (Boo.Lang.Runtime.RuntimeServices.UnboxSingle(mouseXposition), transform.position.y, 0f);
+		Vector3 paddlePosition = new Vector3 (mouseXposition, transform.position.y, 0f);
 		transform.position = new Vector2 (Mathf.Clamp(paddlePosition.x, 1.5f, 14.5f), Mathf.Clamp(paddlePosition.y,1,1));
 	}
 	public virtual void MoveWithBall(){
