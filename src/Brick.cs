@@ -25,7 +25,7 @@ public class Brick : MonoBehaviour {
 		timesHit = timesHit + 1;
 		if(timesHit >=maxHits){
 		brickCount = brickCount - 1;
-		GameObject smoke = (GameObject)Instantiate(fragments, transform.position, Quaternion.identity);
+		Instantiate(fragments, transform.position, Quaternion.identity);
 		Destroy (this.gameObject);
 		if( brickCount == 0 ){
 			Application.LoadLevel (Application.loadedLevel + 1);

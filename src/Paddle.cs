@@ -24,6 +24,6 @@ public class Paddle : MonoBehaviour {
 	public virtual void MoveWithBall(){
 		Vector3 paddlePosition = new Vector3 (transform.position.x, transform.position.y, 0f);
 		paddlePosition.x = ball.transform.position.x;
-		transform.position = transform.position = new Vector2 (Mathf.Clamp(paddlePosition.x, 1.5f, 14.5f), Mathf.Clamp(paddlePosition.y,1,1));
+		transform.position = new Vector2 (Mathf.Clamp(paddlePosition.x, 1.5f, 14.5f), Mathf.Clamp(paddlePosition.y,1,1));
 	}
 }
